@@ -1,6 +1,18 @@
 namespace XWData
 {
   /// <summary>
+  /// The download area of one edition: where its archives are listed and the credentials to get in.
+  /// </summary>
+  public interface IWebData
+  {
+    string Program { get; }
+    string BaseURL { get; }
+    string Username { get; set; }
+    string Password { get; set; }
+    string CurrentVersionFilename { get; }
+    string ProductionFullURL { get; }
+  }
+  /// <summary>
   /// Each edition has a fixed download location and archive name. Only the credentials can be
   /// changed after construction.
   /// </summary>
