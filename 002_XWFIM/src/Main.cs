@@ -708,6 +708,8 @@ namespace XWFIM
                 qs.Show();
             };
 
+            btnCheckUpdate.ItemClick += (ss, ee) => { GetAvailableVersions(); };
+
             btnAbout.ItemClick += (ss, ee) =>
             {
                 var a = new About();
@@ -1450,7 +1452,7 @@ namespace XWFIM
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Forensics (dongle)", false),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Forensics (BYOD)", false),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Investigator", false),
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Imager", false)
+                new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "Imager", false)
             });
             rgInstallType.Size = new System.Drawing.Size(518, 28);
             rgInstallType.TabIndex = 0;
