@@ -17,4 +17,4 @@ trap 'kill $site_pid' EXIT
 sed -i "s|<add key=\"XWaysSite\" value=\"[^\"]*\" />|<add key=\"XWaysSite\" value=\"http://127.0.0.1:$port\" />|" "$bin/XWFIM.exe.config"
 mkdir -p "$work"
 cd "$work"
-PATH="$PATH:$here/stubs/bin" MONO_IOMAP=all mono "$bin/XWFIM.exe"
+MONO_IOMAP=all mono "$bin/XWFIM.exe"
