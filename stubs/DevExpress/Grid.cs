@@ -204,7 +204,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var c in visible)
             {
                 grid.Columns.Add(c.FieldName, c.FieldName);
-                grid.Columns[grid.Columns.Count - 1].Width = c.Width;
+                // As the grid's column auto width does: the widths share the grid's width.
+                grid.Columns[grid.Columns.Count - 1].FillWeight = c.Width;
             }
 
             if (visible.Count == 0)
@@ -268,6 +269,7 @@ namespace DevExpress.XtraGrid
             AllowUserToDeleteRows = false;
             RowHeadersVisible = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         public BaseView MainView { get; set; }
