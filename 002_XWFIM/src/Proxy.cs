@@ -57,10 +57,8 @@ namespace XWFIM {
             this.Cursor = Cursors.WaitCursor;
             try {
                 int.TryParse(txtPort.Text.Trim(), out var port);
-                var pi = ckRequiresAuth.Checked
-                    ? new ProxyInfo(txtAddress.Text.Trim(), port, txtUsername.Text.Trim(), txtPassword.Text.Trim())
-                    : new ProxyInfo(txtAddress.Text.Trim(), port, null, null);
-                pi.Test();
+                var auth = ckRequiresAuth.Checked;
+                new ProxyInfo(txtAddress.Text.Trim(), port, auth ? txtUsername.Text.Trim() : null, auth ? txtPassword.Text.Trim() : null).Test();
                 XtraMessageBox.Show("Proxy settings validated", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } catch (Exception e) {
                 XtraMessageBox.Show("An error happened!\r\n\r\nError message: " + e.Message, "Failure", MessageBoxButtons.OK, MessageBoxIcon.Error);

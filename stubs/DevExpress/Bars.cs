@@ -188,7 +188,7 @@ namespace DevExpress.XtraBars
                 _editValue = value;
                 if (Item is ToolStripProgressBar bar)
                 {
-                    bar.Value = Math.Max(0, Math.Min(100, Convert.ToInt32(value)));
+                    bar.Value = Percent();
                 }
             }
         }
@@ -197,12 +197,15 @@ namespace DevExpress.XtraBars
         {
             if (Edit is RepositoryItemProgressBar)
             {
-                var bar = new ToolStripProgressBar { AutoSize = false, Width = Size.Width };
-                bar.Value = Math.Max(0, Math.Min(100, Convert.ToInt32(EditValue)));
-                return bar;
+                return new ToolStripProgressBar { AutoSize = false, Width = Size.Width, Value = Percent() };
             }
 
             return base.CreateStatusItem();
+        }
+
+        private int Percent()
+        {
+            return Math.Max(0, Math.Min(100, Convert.ToInt32(EditValue)));
         }
     }
 

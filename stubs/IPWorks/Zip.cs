@@ -1,6 +1,5 @@
 // Stand-in for nsoftware IPWorks Zip: the members XWProgram and Portable call, done with
 // System.IO.Compression.
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 
@@ -8,7 +7,7 @@ namespace nsoftware.IPWorksZip
 {
     public class Zip
     {
-        private List<string> _entries;
+        private bool _scanned;
 
         /// <summary>
         /// The archive's bytes.
@@ -17,18 +16,16 @@ namespace nsoftware.IPWorksZip
         public string ExtractToPath { get; set; }
 
         /// <summary>
-        /// Reads the archive's entries.
+        /// Reads the archive's entries; data that is no archive throws here.
         /// </summary>
         public void Scan()
         {
             using (var archive = new ZipArchive(new MemoryStream(ZipDataB)))
             {
-                _entries = new List<string>();
-                foreach (var entry in archive.Entries)
-                {
-                    _entries.Add(entry.FullName);
-                }
+                _ = archive.Entries.Count;
             }
+
+            _scanned = true;
         }
 
         /// <summary>
@@ -36,7 +33,7 @@ namespace nsoftware.IPWorksZip
         /// </summary>
         public void ExtractAll()
         {
-            if (_entries == null)
+            if (_scanned == false)
             {
                 throw new InvalidDataException("Scan the archive before extracting it.");
             }
