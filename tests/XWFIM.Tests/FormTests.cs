@@ -70,9 +70,13 @@ namespace XWFIM.Tests
         [Fact]
         public void StatusGridShowsNewestFirstAndExportsAsShown()
         {
-            // What the .NET Framework installer records on Windows; Main_Load checks it.
-            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full")
-                .SetValue("Release", 528040);
+            // What the .NET Framework installer records on Windows; Main_Load checks it. Mono reads
+            // the key back from its file, so the value is flushed there at once.
+            using (var ndp = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full"))
+            {
+                ndp.SetValue("Release", 528040);
+                ndp.Flush();
+            }
             SavedMain("xwf");
             var main = new Main();
             Call(main, "Main_Load", main, EventArgs.Empty);
