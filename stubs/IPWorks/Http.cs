@@ -12,7 +12,8 @@ namespace nsoftware.IPWorks
     public class Proxy
     {
         /// <summary>
-        /// Used when no Server is given: the system's proxy settings.
+        /// When true, the system's proxy settings are used, and Server, Port, User and Password are
+        /// not.
         /// </summary>
         public bool AutoDetect { get; set; }
         public string Server { get; set; }
@@ -32,7 +33,7 @@ namespace nsoftware.IPWorks
         public void Get(string url)
         {
             var request = WebRequest.Create(url);
-            if (string.IsNullOrEmpty(Proxy.Server) == false)
+            if (Proxy.AutoDetect == false && string.IsNullOrEmpty(Proxy.Server) == false)
             {
                 request.Proxy = new WebProxy(Proxy.Server, Proxy.Port)
                 {

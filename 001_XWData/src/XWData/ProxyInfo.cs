@@ -20,8 +20,8 @@ namespace XWData
     public bool Test()
     {
       nsoftware.IPWorks.Http h = new nsoftware.IPWorks.Http();
-      // Auto-detection is turned on while explicit server, port and credentials are also set.
-      h.Proxy.AutoDetect = true;
+      // Auto-detection is off, so the request goes through the server, port and credentials given.
+      h.Proxy.AutoDetect = false;
       h.Proxy.User = Username;
       h.Proxy.Password = Password;
       h.Proxy.Port = Port;
