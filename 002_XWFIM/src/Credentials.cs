@@ -62,18 +62,18 @@ namespace XWFIM {
                 txtPasswordImager.Text = this.ImagerPassword;
             };
             // Runs on every close, whether by OK or the window's close box, so edits are always
-            // copied back. Values are trimmed, matching the whitespace rule used to enable the
-            // Test buttons.
+            // copied back. Usernames are trimmed; passwords are kept as typed, as the Test buttons
+            // send them.
             this.Closing += delegate {
                 // update the credentials here
                 this.DongleUsername = txtUsernameDongle.Text.Trim();
-                this.DonglePassword = txtPasswordDongle.Text.Trim();
+                this.DonglePassword = txtPasswordDongle.Text;
                 this.ByodUsername = txtUsernameByod.Text.Trim();
-                this.ByodPassword = txtPasswordByod.Text.Trim();
+                this.ByodPassword = txtPasswordByod.Text;
                 this.InvestigatorUsername = txtUsernameInvestigator.Text.Trim();
-                this.InvestigatorPassword = txtPasswordInvestigator.Text.Trim();
+                this.InvestigatorPassword = txtPasswordInvestigator.Text;
                 this.ImagerUsername = txtUsernameImager.Text.Trim();
-                this.ImagerPassword = txtPasswordImager.Text.Trim();
+                this.ImagerPassword = txtPasswordImager.Text;
             };
             // OK only closes the form. The Closing handler collects the values.
             btnOK.Click += delegate { this.Close(); };

@@ -478,7 +478,7 @@ namespace XWFIM
 
                 txtBarStatus.Caption = "Installing...";
 
-                _sw.Start();
+                _sw.Restart();
                 var installPath = Path.Combine(txtDirectoryBase.Text, txtXWFolder.Text);
 
                 var selectedVer = (float)leVersions.EditValue;

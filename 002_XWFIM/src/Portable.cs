@@ -181,6 +181,10 @@ namespace XWFIM
 					                 ckIncludeWinHex.Enabled = false ;
 									 ckSetLabel.Enabled = false;
 
+					                 // A failed step or a cancelled copy ends the build with a
+					                 // message, and the controls are restored below.
+					                 try
+						                 {
 					                 // Checked again because the drive may have been removed or
 					                 // its media ejected since it was listed.
 					                 if ( selectedDrive.IsReady )
@@ -575,7 +579,14 @@ namespace XWFIM
 												 }
 											 catch (Exception)
 												 {
-												 selectedDrive.VolumeLabel = "XWF Port";
+												 try
+													 {
+													 selectedDrive.VolumeLabel = "XWF Port";
+													 }
+												 catch (Exception ex)
+													 {
+													 AddStatusMessage($"There was an error updating the drive label: {ex.Message}");
+													 }
 												 }
 											 }
 										 AddStatusMessage ( "Portable installation created!" ) ;
@@ -586,8 +597,14 @@ namespace XWFIM
 						                 {
 						                 AddStatusMessage ( $"Target drive '{selectedDrive.Name}' doesn't exist anymore! Aborting..." ) ;
 						                 }
+						                 }
+					                 catch ( Exception ex )
+						                 {
+						                 AddStatusMessage ( $"There was an error creating the portable installation: {ex.Message}. Aborting..." ) ;
+						                 }
 
-					                 // Reached after both the success path and the not-ready path,
+					                 // Reached after the success path, the not-ready path and a
+					                 // failed build,
 					                 // restoring the controls disabled above.
 					                 ckShowFixed.Enabled = true ;
 					                 ckIncludeNotepad.Enabled = true ;

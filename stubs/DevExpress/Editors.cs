@@ -495,9 +495,9 @@ namespace DevExpress.XtraEditors
             _buttons.Clear();
             foreach (var item in Properties.Items)
             {
-                var index = _buttons.Count;
                 var button = new RadioButton { Text = item.Description, Enabled = item.Enabled, AutoCheck = false };
-                button.Click += (s, e) => SelectedIndex = index;
+                // A click selects the first item holding the clicked item's value.
+                button.Click += (s, e) => SelectedIndex = Properties.Items.FindIndex(i => Equals(i.Value, item.Value));
                 item.Changed = () => button.Enabled = item.Enabled;
                 _buttons.Add(button);
                 Controls.Add(button);

@@ -104,27 +104,11 @@ namespace XWFIM.Tests
             var source = Path.Combine(_folder, "xwf");
             var drive = Path.Combine(_folder, "drive");
             Directory.CreateDirectory(source);
-            Directory.CreateDirectory(drive);
             File.WriteAllBytes(Path.Combine(source, "WinHex.cfg"), new byte[12000]);
             File.WriteAllText(Path.Combine(source, "xwforensics.exe"), "32");
             File.WriteAllText(Path.Combine(source, "xwforensics64.exe"), "64");
-            Assert.Equal(0, Run("mount", $"--bind \"{drive}\" \"{drive}\""));
-            try
-            {
-                var portable = new Portable(source);
-                portable.Show();
-                Field<CheckEdit>(portable, "ckShowFixed").Checked = true;
-                var drives = Field<ListBoxControl>(portable, "lstDrives");
-                drives.SelectedItem = drive + "*";
-                Field<CheckEdit>(portable, "ckSetLabel").Checked = false;
 
-                Field<SimpleButton>(portable, "btnCreate").PerformClick();
-                portable.Close();
-            }
-            finally
-            {
-                Run("umount", $"\"{drive}\"");
-            }
+            BuildPortable(source, drive).Close();
 
             var target = Path.Combine(drive, "xwfportable");
             Assert.Equal("64", File.ReadAllText(Path.Combine(target, "winhex64.exe")));
@@ -136,6 +120,60 @@ namespace XWFIM.Tests
             Assert.Equal(Encoding.ASCII.GetBytes(@".\MPlayer\mplayer.exe" + '\0'), cfg.Skip(10566).Take(22));
             Assert.Equal(Encoding.Unicode.GetBytes(@"..\npp\notepad++.exe" + '\0'), cfg.Skip(11718).Take(42));
             Assert.All(File.ReadAllBytes(Path.Combine(source, "WinHex.cfg")), b => Assert.Equal(0, b));
+        }
+
+        [Fact]
+        public void PortableBuildGivesBackItsControlsWhenItFails()
+        {
+            var source = Path.Combine(_folder, "xwf");
+            Directory.CreateDirectory(source);
+            File.WriteAllBytes(Path.Combine(source, "WinHex.cfg"), new byte[100]);
+
+            var portable = BuildPortable(source, Path.Combine(_folder, "drive"));
+
+            Assert.True(Field<SimpleButton>(portable, "btnCreate").Enabled);
+            Assert.True(Field<ListBoxControl>(portable, "lstDrives").Enabled);
+            Assert.Contains(Field<System.ComponentModel.BindingList<StatusMsg>>(portable, "_statusMessages"),
+                m => m.Message.StartsWith("There was an error creating the portable installation"));
+            portable.Close();
+        }
+
+        [Fact]
+        public void EachInstallTypeButtonSelectsItsOwnType()
+        {
+            var types = Field<RadioGroup>(new Main(), "rgInstallType");
+            for (var i = 0; i < 4; i++)
+            {
+                types.Properties.Items[i].Enabled = true;
+                ((RadioButton)types.Controls[i]).PerformClick();
+                Assert.Equal(i, types.SelectedIndex);
+            }
+        }
+
+        /// <summary>
+        /// Builds a portable installation of source, without a drive label, on the folder drive,
+        /// bind-mounted so that Portable lists it as a fixed disk. The dialog stays open.
+        /// </summary>
+        private static Portable BuildPortable(string source, string drive)
+        {
+            Directory.CreateDirectory(drive);
+            Assert.Equal(0, Run("mount", $"--bind \"{drive}\" \"{drive}\""));
+            try
+            {
+                var portable = new Portable(source);
+                portable.Show();
+                Field<CheckEdit>(portable, "ckShowFixed").Checked = true;
+                var drives = Field<ListBoxControl>(portable, "lstDrives");
+                drives.SelectedItem = drive + "*";
+                Field<CheckEdit>(portable, "ckSetLabel").Checked = false;
+
+                Field<SimpleButton>(portable, "btnCreate").PerformClick();
+                return portable;
+            }
+            finally
+            {
+                Run("umount", $"\"{drive}\"");
+            }
         }
 
         private static int Run(string command, string arguments)
