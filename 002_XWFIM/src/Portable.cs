@@ -603,9 +603,8 @@ namespace XWFIM
 						                 AddStatusMessage ( $"There was an error creating the portable installation: {ex.Message}. Aborting..." ) ;
 						                 }
 
-					                 // Reached after the success path, the not-ready path and a
-					                 // failed build,
-					                 // restoring the controls disabled above.
+					                 // Reached after the success path, the not-ready path and a failed
+					                 // build, restoring the controls disabled above.
 					                 ckShowFixed.Enabled = true ;
 					                 ckIncludeNotepad.Enabled = true ;
 					                 ckIncludeWinHex.Enabled = true ;
