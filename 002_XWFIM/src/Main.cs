@@ -337,7 +337,7 @@ namespace XWFIM
                     var kb = ee.BytesDownloaded / 1024d;
                     txtDownloadSpeed.Caption = $"{kb / _sw.Elapsed.TotalSeconds:N2} KB/sec (average)";
                     pbDownloading.EditValue = ee.PercentDone;
-                    taskbarAssistant1.ProgressCurrentValue = (long)ee.PercentDone;
+                    taskbarAssistant1.ProgressCurrentValue = ee.PercentDone;
                 };
 
             _xwp.Message +=
@@ -451,13 +451,13 @@ namespace XWFIM
 
                 // The query is not a list, so it is read into a list once. Any() and the loop then
                 // see the same snapshot and do not call GetProcesses twice.
-                var p1 = processes as IList<Process> ?? processes.ToList();
+                var processList = processes as IList<Process> ?? processes.ToList();
 
-                if (p1.Any())
+                if (processList.Any())
                 {
                     var sb = new StringBuilder();
 
-                    foreach (var process in p1)
+                    foreach (var process in processList)
                     {
                         sb.AppendLine($"{process.ProcessName}, PID: {process.Id}");
                     }

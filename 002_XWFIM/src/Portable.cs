@@ -304,9 +304,7 @@ namespace XWFIM
 						                                                            portable ,
 						                                                            configFile ) ) ;
 
-						                 var someBytes = (byte[]) Array.CreateInstance (
-						                                                                typeof ( byte ) ,
-						                                                                255 ) ;
+						                 var valueBytes = new byte [ 255 ] ;
 
 						                 // WinHex.cfg is read from the copy on the target, so this
 						                 // must come after CopyDirectory. The source file is never
@@ -317,7 +315,7 @@ namespace XWFIM
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             CaseLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
@@ -325,237 +323,219 @@ namespace XWFIM
 						                 // appended '\0' becomes two zero bytes. Example:
 						                 // "..\XWCases" is 10 characters, 11 with the terminator,
 						                 // giving 22 bytes.
-						                 var asciiString = @"..\XWCases" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 var newValue = @"..\XWCases" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
-						                 // Only someBytes.Length bytes are overwritten, and
+						                 // Only valueBytes.Length bytes are overwritten, and
 						                 // whatever the old value held beyond them stays in the
 						                 // file. The terminator is what ends the new value, so it
 						                 // must not be dropped.
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             CaseLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //hash directory 1
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            255 ) ;
+						                 valueBytes = new byte [ 255 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             HashLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
 						                 // 13 characters including the terminator, 26 bytes. It is
 						                 // relative to xwfportable, so it names the folder at the
 						                 // drive root.
-						                 asciiString = @"..\XWHashes1" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @"..\XWHashes1" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             HashLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //hash directory 2
 
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            255 ) ;
+						                 valueBytes = new byte [ 255 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             HashLocation2 ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
-						                 asciiString = @"..\XWHashes2" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @"..\XWHashes2" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             HashLocation2 ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //temp directory
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            255 ) ;
+						                 valueBytes = new byte [ 255 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             TempLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
-						                 asciiString = @"..\XWTemp" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @"..\XWTemp" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             TempLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //image directory
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            255 ) ;
+						                 valueBytes = new byte [ 255 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             ImagesLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
-						                 asciiString = @"..\XWImages" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @"..\XWImages" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             ImagesLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //viewer 32
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            128 ) ;
+						                 valueBytes = new byte [ 128 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             ViewerLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             128 ) ;
 						                 // ".\" resolves inside xwfportable, so the viewer paths
 						                 // point to folders copied from the source, not to the
 						                 // drive root.
-						                 asciiString = @".\viewer" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @".\viewer" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             ViewerLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //viewer 64
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            128 ) ;
+						                 valueBytes = new byte [ 128 ] ;
 
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             Viewerx64Location ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             128 ) ;
 						                 // 12 characters plus the terminator give 26 bytes, inside
 						                 // the 128 bytes up to PreferredPlayerLocation.
-						                 asciiString = @".\x64\viewer" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @".\x64\viewer" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             Viewerx64Location ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 
 						                 //mplayer
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            255 ) ;
+						                 valueBytes = new byte [ 255 ] ;
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             MplayerLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             255 ) ;
 
-						                 asciiString = @".\MPlayer\mplayer.exe" + '\0' ;
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 newValue = @".\MPlayer\mplayer.exe" + '\0' ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             MplayerLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //mplayer preferred
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            128 ) ;
+						                 valueBytes = new byte [ 128 ] ;
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             PreferredPlayerLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             128 ) ;
 
-						                 asciiString = @".\MPlayer\mplayer.exe" + '\0' ;
+						                 newValue = @".\MPlayer\mplayer.exe" + '\0' ;
 						                 // This slot is written one byte per character. 21
 						                 // characters plus the terminator give 22 bytes, where the
 						                 // UTF-16 value at MplayerLocation takes 44.
-						                 someBytes = Encoding.ASCII.GetBytes ( asciiString ) ;
+						                 valueBytes = Encoding.ASCII.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             PreferredPlayerLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 //notepad++
 
-						                 someBytes = (byte[]) Array.CreateInstance (
-						                                                            typeof ( byte ) ,
-						                                                            128 ) ;
+						                 valueBytes = new byte [ 128 ] ;
 						                 Array.Copy (
 						                             winhexCfg ,
 						                             TextEditorLocation ,
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             128 ) ;
 
 						                 if ( ckIncludeNotepad.Checked )
 							                 {
-							                 asciiString = @"..\npp\notepad++.exe" + '\0' ;
+							                 newValue = @"..\npp\notepad++.exe" + '\0' ;
 							                 }
 						                 else
 							                 {
 							                 // "\0" encodes to two zero bytes, leaving an empty
 							                 // value at the start of the slot when Notepad++ is
 							                 // not included.
-							                 asciiString = "\0" ;
+							                 newValue = "\0" ;
 							                 }
 
-						                 someBytes = Encoding.Unicode.GetBytes ( asciiString ) ;
+						                 valueBytes = Encoding.Unicode.GetBytes ( newValue ) ;
 
 						                 Array.Copy (
-						                             someBytes ,
+						                             valueBytes ,
 						                             0 ,
 						                             winhexCfg ,
 						                             TextEditorLocation ,
-						                             someBytes.Length ) ;
+						                             valueBytes.Length ) ;
 
 						                 AddStatusMessage ( "WinHex.cfg updated! Saving changes..." ) ;
 						                 // The patched buffer has the same length as the file
@@ -763,15 +743,15 @@ namespace XWFIM
 					     DriveType.Fixed ||
 					     ckShowFixed.Checked )
 						{
-						var staralbe = driveInfo.Name ;
+						var driveName = driveInfo.Name ;
 
 						if ( driveInfo.DriveType ==
 						     DriveType.Fixed )
 							{
-							staralbe += "*" ;
+							driveName += "*" ;
 							}
 
-						lstDrives.Items.Add ( staralbe ) ;
+						lstDrives.Items.Add ( driveName ) ;
 
 						}
 					}

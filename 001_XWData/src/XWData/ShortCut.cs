@@ -19,7 +19,7 @@ namespace XWData
       if (!asAdmin) return;
       byte[] bytes = System.IO.File.ReadAllBytes(lnkPath);
       // This overwrites one byte of the header written by Save.
-      bytes[21] = (byte)32;//Change as admin
+      bytes[21] = 32;//Change as admin
       System.IO.File.WriteAllBytes(lnkPath, bytes);
     }
   }
