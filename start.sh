@@ -6,8 +6,8 @@ set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 site="$(cd "$1" && pwd)"; work="$2"; shift 2
 port="${XWFIM_SITE_PORT:-8080}"
-bin="$here/002_XWFIM/bin/Debug/net48"
-dotnet build "$here/002_XWFIM/XWFIM.csproj" -nologo -v q
+bin="$here/XWFIM/bin/Debug/net48"
+dotnet build "$here/XWFIM/XWFIM.csproj" -nologo -v q
 dotnet build "$here/stubs/XWaysSite/XWaysSite.csproj" -nologo -v q
 # Stand-in for what the .NET Framework 4.8 installer records on Windows; CheckForDotnet46 reads it.
 csharp -e 'Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full").SetValue("Release", 528040);'
