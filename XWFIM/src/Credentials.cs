@@ -33,20 +33,16 @@ namespace XWFIM {
             txtPasswordImager.TextChanged += delegate { btnTestImager.Enabled = (txtUsernameImager.Text.Trim().Length > 0 && txtPasswordImager.Text.Trim().Length > 0); };
             // test settings and notify
             btnTestDongle.Click += delegate {
-                Forensics d = new Forensics { Username = txtUsernameDongle.Text, Password = txtPasswordDongle.Text };
-                TestSettings(btnTestDongle, d);
+                TestSettings(btnTestDongle, new Forensics { Username = txtUsernameDongle.Text, Password = txtPasswordDongle.Text });
             };
             btnTestByod.Click += delegate {
-                Byod d = new Byod { Username = txtUsernameByod.Text, Password = txtPasswordByod.Text };
-                TestSettings(btnTestByod, d);
+                TestSettings(btnTestByod, new Byod { Username = txtUsernameByod.Text, Password = txtPasswordByod.Text });
             };
             btnTestInvestigator.Click += delegate {
-                Investigator d = new Investigator { Username = txtUsernameInvestigator.Text, Password = txtPasswordInvestigator.Text };
-                TestSettings(btnTestInvestigator, d);
+                TestSettings(btnTestInvestigator, new Investigator { Username = txtUsernameInvestigator.Text, Password = txtPasswordInvestigator.Text });
             };
             btnTestImager.Click += delegate {
-                Imager d = new Imager { Username = txtUsernameImager.Text, Password = txtPasswordImager.Text };
-                TestSettings(btnTestImager, d);
+                TestSettings(btnTestImager, new Imager { Username = txtUsernameImager.Text, Password = txtPasswordImager.Text });
             };
             // Filling the fields in Shown, after the TextChanged handlers are attached, fires
             // those handlers so that pre-filled pairs get an enabled Test button.

@@ -50,8 +50,7 @@ namespace XWFIM
         {
             // The grid sorts newest first (see Main_Load), so MoveFirst keeps the message just
             // added in focus.
-            var sm = new StatusMsg(msg);
-            _statusMessages.Add(sm);
+            _statusMessages.Add(new StatusMsg(msg));
             gvStatus.MoveFirst();
         }
 
@@ -589,14 +588,12 @@ namespace XWFIM
             {
                 // Verify and Portable get the path of the last installed version, not the version
                 // selected in the lookup.
-                var ver = new Verify(GetInstallPath());
-                ver.ShowDialog();
+                new Verify(GetInstallPath()).ShowDialog();
             };
 
             btnCreatePortable.ItemClick += (ss, ee) =>
             {
-                var p = new Portable(GetInstallPath());
-                p.ShowDialog();
+                new Portable(GetInstallPath()).ShowDialog();
             };
 
             rgInstallType.SelectedIndexChanged += (ss, ee) =>
@@ -704,16 +701,14 @@ namespace XWFIM
 
             btnQuickHelp.ItemClick += (ss, ee) =>
             {
-                var qs = new QuickHelp();
-                qs.Show();
+                new QuickHelp().Show();
             };
 
             btnCheckUpdate.ItemClick += (ss, ee) => { GetAvailableVersions(); };
 
             btnAbout.ItemClick += (ss, ee) =>
             {
-                var a = new About();
-                a.Show();
+                new About().Show();
             };
 
             peBook.Click += (ss, ee) =>

@@ -81,8 +81,7 @@ namespace XWFIM
 		/// </summary>
 		private void AddStatusMessage ( string msg )
 			{
-			var sm = new StatusMsg ( msg ) ;
-			_statusMessages.Add ( sm ) ;
+			_statusMessages.Add ( new StatusMsg ( msg ) ) ;
 			gvStatus.MoveFirst ( ) ;
 			Application.DoEvents ( ) ;
 			}
